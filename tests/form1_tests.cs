@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Str_Synchronizer;
 using Xunit;
 
 namespace Str_Synchronizer.Tests {
@@ -45,8 +44,9 @@ namespace Str_Synchronizer.Tests {
             };
             timer.Start();
             click(button_name);
-            Assert.False(timer.Enabled, "no dialog was opened");
+            bool answered = !timer.Enabled;
             timer.Dispose();
+            Assert.True(answered, "no dialog was opened");
         }
 
         void load_srt(params string[] lines) {
