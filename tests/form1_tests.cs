@@ -107,5 +107,16 @@ namespace Str_Synchronizer.Tests {
                 "3", "01:02:03,500 --> 01:02:04,100", "Third" }, File.ReadAllLines(srt_path));
             assert_state("...", "00,000s ", false);
         }
+
+        [Fact]
+        public void create_new_file_skips_extra_blank_lines_and_stops_times_at_zero() {
+            load_srt("1", "00:00:00,500 --> 00:00:02,000", "Hello", "", "", "2", "00:00:03,000 --> 00:00:04,000", "Bye", "", "");
+            click("button_advance", 10);
+            click_and_answer("button_create_new_file", "OK");
+
+            Assert.Equal(new[] {
+                "1", "00:00:00,000 --> 00:00:01,000", "Hello", "",
+                "2", "00:00:02,000 --> 00:00:03,000", "Bye" }, File.ReadAllLines(srt_path));
+        }
     }
 }

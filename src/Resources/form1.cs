@@ -46,8 +46,8 @@ namespace Str_Synchronizer {
 
         void change_times_miliseconds() {
             for (int i = 0; i < times_miliseconds.Count; i++) {
-                times_miliseconds[i][0] = times_miliseconds[i][0] + increment_decrement_value;
-                times_miliseconds[i][1] = times_miliseconds[i][1] + increment_decrement_value;
+                times_miliseconds[i][0] = Math.Max(0, times_miliseconds[i][0] + increment_decrement_value);
+                times_miliseconds[i][1] = Math.Max(0, times_miliseconds[i][1] + increment_decrement_value);
             }
         }
 
@@ -157,6 +157,8 @@ namespace Str_Synchronizer {
 
             while (!stream.EndOfStream) {
                 string row = stream.ReadLine();
+                if (row.Trim().Count() == 0)
+                    continue;
                 string time = stream.ReadLine();
                 List<string> text = new List<string>();
                 string value_read = "";
